@@ -69,7 +69,7 @@ namespace MailStoreFinder.Tests
             Ui.Run(() =>
             {
                 using (FrmMain objForm = WithResults(new FileFoundEventArgs("PC1", "Inbox", @"C:\Mail\Inbox", 7)))
-                using (Ui.Answerer objAnswerer = new Ui.Answerer((f, text) => { Ui.Click(f, "OK"); return true; }))
+                using (Ui.Answerer objAnswerer = new Ui.Answerer((f, text) => Ui.Click(f, "OK")))
                 {
                     ClickRow(objForm, 0);
                     Ui.Field<ToolStripButton>(objForm, "toolStripBtn_Copy").PerformClick();

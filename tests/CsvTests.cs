@@ -30,13 +30,12 @@ namespace MailStoreFinder.Tests
                     if (text != null)
                     {
                         Ui.Click(f, "OK");
-                        return true;
+                        return;
                     }
                     // The save dialog: the file name is typed and Save clicked.
                     object objDialog = Ui.Field<object>(f, "owner");
                     Ui.Field<ComboBox>(objDialog, "fileNameComboBox").Text = strFile;
                     Ui.Field<Button>(objDialog, "openSaveButton").PerformClick();
-                    return true;
                 }))
                 {
                     Ui.Field<ToolStripButton>(objForm, "toolStripBtn_CSV").PerformClick();

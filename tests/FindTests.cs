@@ -25,18 +25,18 @@ namespace MailStoreFinder.Tests
                 if (strText != null)
                 {
                     Ui.Click(objForm, strText.StartsWith(Messages.STOP_SEARCH) ? "Yes" : "OK");
-                    return true;
+                    return;
                 }
                 FrmFind objFind = objForm as FrmFind;
                 if (objFind == null)
                 {
-                    return false;
+                    return;
                 }
                 string strDrive = p_objDrive();
                 if (strDrive == string.Empty)
                 {
                     Ui.Click(objFind, "Cancel");
-                    return true;
+                    return;
                 }
                 if (strDrive != null)
                 {
@@ -45,7 +45,6 @@ namespace MailStoreFinder.Tests
                     objDrives.SelectedIndex = objDrives.Items.Add(strDrive);
                 }
                 Ui.Click(objFind, "OK");
-                return true;
             });
         }
 

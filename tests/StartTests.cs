@@ -38,7 +38,7 @@ namespace MailStoreFinder.Tests
                 objForm.Show();
                 ToolStripButton objExit = Ui.Field<ToolStripButton>(objForm, "toolStripBtn_Exit");
                 string strAnswer = "No";
-                using (Ui.Answerer objAnswerer = new Ui.Answerer((f, text) => { Ui.Click(f, strAnswer); return true; }))
+                using (Ui.Answerer objAnswerer = new Ui.Answerer((f, text) => Ui.Click(f, strAnswer)))
                 {
                     objExit.PerformClick();
                     Assert.False(objForm.IsDisposed);

@@ -67,8 +67,8 @@ namespace MailStoreFinder.Tests
         }
 
         /// <summary>
-        /// Calls answer for each modal dialog that opens on this thread, once, from a timer, while
-        /// the result is in use; the texts of the message boxes are collected in Alerts.
+        /// Answers each modal dialog that opens on this thread, from a timer, while the result is in
+        /// use; the texts of the message boxes are collected in Alerts.
         /// </summary>
         internal sealed class Answerer : IDisposable
         {
@@ -76,28 +76,27 @@ namespace MailStoreFinder.Tests
             private readonly HashSet<Form> m_objSeen = new HashSet<Form>();
             private readonly System.Windows.Forms.Timer m_objTimer = new System.Windows.Forms.Timer();
 
-            internal Answerer(Func<Form, string, bool> answer)
+            internal Answerer(Action<Form, string> answer)
             {
                 m_objTimer.Interval = 200;
                 m_objTimer.Tick += (s, e) =>
                 {
                     foreach (Form objForm in new List<Form>(EnumerateForms()))
                     {
-                        if (!objForm.Modal || !objForm.Visible || m_objSeen.Contains(objForm))
+                        if (!objForm.Modal || !objForm.Visible)
                         {
                             continue;
                         }
+                        // A dialog is answered again at each tick until it closes: a click on one
+                        // that another dialog covers does nothing.
                         string strText = AlertText(objForm);
-                        if (strText != null)
+                        if (strText != null && m_objSeen.Add(objForm))
                         {
                             Alerts.Add(strText);
                         }
                         try
                         {
-                            if (answer(objForm, strText))
-                            {
-                                m_objSeen.Add(objForm);
-                            }
+                            answer(objForm, strText);
                         }
                         catch (Exception ex)
                         {
