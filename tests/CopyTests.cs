@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Collections;
 using System.IO;
 using System.Windows.Forms;
-using PrinoVex.Gadgets;
 using TORTEZA.PrinoVex.Recovery.SysFileFinder.FileFinderEngine;
 using TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI;
 using Xunit;
@@ -14,21 +13,6 @@ namespace MailStoreFinder.Tests
         public void Dispose()
         {
             Stores.DeleteAll();
-        }
-
-        /// <summary>
-        /// A shown FrmMain whose grid holds the given results, added as the search adds them.
-        /// </summary>
-        internal static FrmMain WithResults(params FileFoundEventArgs[] p_objResults)
-        {
-            ConfigurationManager.ReadConfigFile();
-            FrmMain objForm = new FrmMain();
-            objForm.Show();
-            foreach (FileFoundEventArgs objResult in p_objResults)
-            {
-                Ui.Call(objForm, "m_objFileFinder_FileFound", null, objResult);
-            }
-            return objForm;
         }
 
         private static void ClickRow(FrmMain p_objForm, int p_intRow)
@@ -43,7 +27,7 @@ namespace MailStoreFinder.Tests
         {
             Ui.Run(() =>
             {
-                using (FrmMain objForm = WithResults(
+                using (FrmMain objForm = Ui.MainForm(
                     new FileFoundEventArgs("PC1", "Inbox", @"C:\Mail\Local Folders\Inbox", 7),
                     new FileFoundEventArgs("PC2", "Sent", @"D:\Mail\Sent", 9)))
                 {
@@ -68,7 +52,7 @@ namespace MailStoreFinder.Tests
         {
             Ui.Run(() =>
             {
-                using (FrmMain objForm = WithResults(new FileFoundEventArgs("PC1", "Inbox", @"C:\Mail\Inbox", 7)))
+                using (FrmMain objForm = Ui.MainForm(new FileFoundEventArgs("PC1", "Inbox", @"C:\Mail\Inbox", 7)))
                 using (Ui.Answerer objAnswerer = new Ui.Answerer((f, text) => Ui.Click(f, "OK")))
                 {
                     ClickRow(objForm, 0);
@@ -89,7 +73,7 @@ namespace MailStoreFinder.Tests
 
             Ui.Run(() =>
             {
-                using (FrmMain objForm = WithResults(
+                using (FrmMain objForm = Ui.MainForm(
                     new FileFoundEventArgs("tmp", "Inbox", @"C:\" + strName + @"\Local Folders\Inbox", 7),
                     new FileFoundEventArgs("tmp", "Gone", @"C:\" + strName + @"\Local Folders\Gone", 7)))
                 {

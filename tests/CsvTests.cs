@@ -22,7 +22,7 @@ namespace MailStoreFinder.Tests
             string strFile = Stores.NewFolder() + "list.csv";
             Ui.Run(() =>
             {
-                using (FrmMain objForm = CopyTests.WithResults(
+                using (FrmMain objForm = Ui.MainForm(
                     new FileFoundEventArgs("PC1", "Inbox", @"C:\Mail\Local Folders\Inbox", 7),
                     new FileFoundEventArgs("PC2", "Sent", @"D:\Mail,Old\Sent", 1234)))
                 using (Ui.Answerer objAnswerer = new Ui.Answerer((f, text) =>

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using PrinoVex.Gadgets;
 using TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI;
 using Xunit;
 
@@ -54,10 +53,8 @@ namespace MailStoreFinder.Tests
             string strRoot = Stores.Create(Stores.NewFolder());
             Ui.Run(() =>
             {
-                ConfigurationManager.ReadConfigFile();
-                using (FrmMain objForm = new FrmMain())
+                using (FrmMain objForm = Ui.MainForm())
                 {
-                    objForm.Show();
                     TreeView objTree = Ui.Field<TreeView>(objForm, "treeView_HostNames");
                     ToolStripButton objFind = Ui.Field<ToolStripButton>(objForm, "toolStripBtn_Find");
                     DataGridView objGrid = Ui.Field<DataGridView>(objForm, "dataGridView_FileResult");
@@ -101,10 +98,8 @@ namespace MailStoreFinder.Tests
         {
             Ui.Run(() =>
             {
-                ConfigurationManager.ReadConfigFile();
-                using (FrmMain objForm = new FrmMain())
+                using (FrmMain objForm = Ui.MainForm())
                 {
-                    objForm.Show();
                     Ui.Field<TreeView>(objForm, "treeView_HostNames").Nodes[0].Checked = true;
                     ToolStripButton objFind = Ui.Field<ToolStripButton>(objForm, "toolStripBtn_Find");
                     using (Ui.Answerer objAnswerer = Answer(() => null))

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using PrinoVex.Gadgets;
 using TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI;
 using Xunit;
 
@@ -13,10 +12,8 @@ namespace MailStoreFinder.Tests
         {
             Ui.Run(() =>
             {
-                ConfigurationManager.ReadConfigFile();
-                using (FrmMain objForm = new FrmMain())
+                using (FrmMain objForm = Ui.MainForm())
                 {
-                    objForm.Show();
                     Application.DoEvents();
 
                     Assert.Equal("Mail Store Finder 1.0 (Demo version)", objForm.Text);
@@ -33,9 +30,7 @@ namespace MailStoreFinder.Tests
         {
             Ui.Run(() =>
             {
-                ConfigurationManager.ReadConfigFile();
-                FrmMain objForm = new FrmMain();
-                objForm.Show();
+                FrmMain objForm = Ui.MainForm();
                 ToolStripButton objExit = Ui.Field<ToolStripButton>(objForm, "toolStripBtn_Exit");
                 string strAnswer = "No";
                 using (Ui.Answerer objAnswerer = new Ui.Answerer((f, text) => Ui.Click(f, strAnswer)))

@@ -4,6 +4,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using PrinoVex.Gadgets;
+using TORTEZA.PrinoVex.Recovery.SysFileFinder.FileFinderEngine;
+using TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI;
 using Xunit;
 
 // The forms share one display and one list of open forms: the tests run one at a time.
@@ -64,6 +67,22 @@ namespace MailStoreFinder.Tests
             {
                 throw new Exception("UI thread failed", objError);
             }
+        }
+
+        /// <summary>
+        /// A shown FrmMain, made as Program makes it, whose grid holds the given results, added as
+        /// the search adds them.
+        /// </summary>
+        internal static FrmMain MainForm(params FileFoundEventArgs[] p_objResults)
+        {
+            ConfigurationManager.ReadConfigFile();
+            FrmMain objForm = new FrmMain();
+            objForm.Show();
+            foreach (FileFoundEventArgs objResult in p_objResults)
+            {
+                Call(objForm, "m_objFileFinder_FileFound", null, objResult);
+            }
+            return objForm;
         }
 
         /// <summary>
