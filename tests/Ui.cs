@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Reflection;
@@ -100,7 +101,7 @@ namespace MailStoreFinder.Tests
                 m_objTimer.Interval = 200;
                 m_objTimer.Tick += (s, e) =>
                 {
-                    foreach (Form objForm in new List<Form>(EnumerateForms()))
+                    foreach (Form objForm in new ArrayList(Application.OpenForms))
                     {
                         if (!objForm.Modal || !objForm.Visible)
                         {
@@ -133,14 +134,6 @@ namespace MailStoreFinder.Tests
             {
                 m_objTimer.Stop();
                 m_objTimer.Dispose();
-            }
-        }
-
-        private static IEnumerable<Form> EnumerateForms()
-        {
-            foreach (Form objForm in Application.OpenForms)
-            {
-                yield return objForm;
             }
         }
 
