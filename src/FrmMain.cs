@@ -67,6 +67,12 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
         /// next one starts.
         /// </summary>
         private string m_strPreMachine;
+
+        /// <summary>
+        /// Set when GetDomainHostNames has ended. PopulateTreeView waits for it before it builds the
+        /// domain node.
+        /// </summary>
+        private ManualResetEvent m_objHostNamesRead = new ManualResetEvent(false);
         #endregion
 
         #region Controls
@@ -156,7 +162,8 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
                 {
                     System.Threading.ThreadPool.SetMaxThreads(1, 1);
                     // The domain host list is filled on a thread-pool thread, so the domain lookup
-                    // does not run on the UI thread.
+                    // does not run on the UI thread. It runs beside the splash, and PopulateTreeView
+                    // waits for it to end.
                     System.Threading.ThreadPool.QueueUserWorkItem(
      new WaitCallback(GetDomainHostNames));
 
@@ -226,6 +233,12 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
                 m_objLogFile.Error(" Class : FrmMain, Fun : GetDomainHostNames");
                 m_objLogFile.Error(" " + ex.Message);
                 m_objLogFile.Error(" " + ex.Message);
+                // As without a domain, the local machine can still be searched.
+                m_ArrLstHostNames.Add(Environment.MachineName);
+            }
+            finally
+            {
+                m_objHostNamesRead.Set();
             }
         }
 
@@ -247,6 +260,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
                     m_objDomainNode = new TreeNode(m_strDomain.ToUpper());
                     m_objDomainNode.ImageIndex = 0;
 
+                    m_objHostNamesRead.WaitOne();
                     foreach (string strHostName in m_ArrLstHostNames)
                     {
                         m_objDomainNode.Nodes.Add(strHostName, strHostName, 4);
@@ -551,11 +565,12 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
 
                     try
                     {
-                        Ping pingSender = new Ping();
-
-                        // The ping timeout is in milliseconds, so a host that does not answer
-                        // within 10 ms counts as not accessible and is skipped.
-                        reply = pingSender.Send(strMcNam, timeout);
+                        using (Ping pingSender = new Ping())
+                        {
+                            // The ping timeout is in milliseconds, so a host that does not answer
+                            // within 10 ms counts as not accessible and is skipped.
+                            reply = pingSender.Send(strMcNam, timeout);
+                        }
                         strStatus = reply.Status.ToString();
                     }
                     catch (Exception)
@@ -832,6 +847,13 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
                     return;
                 }
 
+                // The run may have completed while the question was open. Its completion handler
+                // has then dropped the worker, and a flag set now would never be reset.
+                if (m_objBckGrndWorker == null)
+                {
+                    return;
+                }
+
                 // For a copy, only this flag is set. The copy loop reads it before each file, so
                 // the file already being copied finishes first.
                 m_blStopFlg = true;
@@ -869,11 +891,10 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
                 {
                     if (!string.IsNullOrEmpty(m_strPreMachine))
                     {
-                        // Host nodes are found by key. PopulateTreeView adds each host under the
-                        // domain node with its name as the key, so this lookup needs the domain
-                        // layout of the tree.
-                        treeView_HostNames.Nodes[0].Nodes[p_strStatus].ImageIndex = 2;
-                        treeView_HostNames.Nodes[0].Nodes[m_strPreMachine].ImageIndex = 3;
+                        // Host nodes are found by key. PopulateTreeView adds each host with its name
+                        // as the key, under the domain node or, without a domain, at the top.
+                        treeView_HostNames.Nodes.Find(p_strStatus, true)[0].ImageIndex = 2;
+                        treeView_HostNames.Nodes.Find(m_strPreMachine, true)[0].ImageIndex = 3;
                         // Remembers the host now being searched, so the next call can mark it as
                         // done.
                         m_strPreMachine = p_strStatus;
@@ -882,7 +903,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
                     }
                     else
                     {
-                        treeView_HostNames.Nodes[0].Nodes[p_strStatus].ImageIndex = 2;
+                        treeView_HostNames.Nodes.Find(p_strStatus, true)[0].ImageIndex = 2;
                         m_strPreMachine = p_strStatus;
                     }
                 }
@@ -1032,16 +1053,15 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
 
                             strPath = strPath.Remove(strPath.LastIndexOf('\\'));
 
-                            // Now get the parent folder name and append it to the destination path.
+                            // Now get the machine name and the folder path, without the drive colon,
+                            // and append them to the destination path.
 
-                            strMcName = strPath.Substring(strPath.LastIndexOf('\\'));
+                            strMcName = strPath.Substring(1).Replace(":", "");
 
-                            // The destination folder is the chosen folder plus the source's parent
-                            // folder name with its leading backslash. For example "D:\Backup" +
-                            // "\Local Folders" gives "D:\Backup\Local Folders". Files from
-                            // different machines or profiles with the same parent folder name and
-                            // file name land on the same target, and the later copy overwrites the
-                            // earlier one.
+                            // The destination folder is the chosen folder plus the source's machine
+                            // and folder. For example "D:\Backup" + "\PC1\C\Mail\Local Folders" gives
+                            // "D:\Backup\PC1\C\Mail\Local Folders", so stores of the same name from
+                            // different machines or profiles do not land on the same target.
                             strTemp = e.Argument.ToString() + strMcName;
 
                             if (!System.IO.Directory.Exists(strTemp))
@@ -1050,7 +1070,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
                             }
 
                             // Appends the file name with its leading backslash, for example
-                            // "D:\Backup\Local Folders" + "\Inbox".
+                            // "D:\Backup\PC1\C\Mail\Local Folders" + "\Inbox".
                             strTemp += strFilenam.Substring(strFilenam.LastIndexOf("\\"));
                             // The drive colon becomes '$' only in the source path, giving the
                             // administrative share form. For example "\\PC1\C:\Mail\Local
@@ -1105,8 +1125,12 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
 
                 // Selection is keyed by row index, so it stays valid only while the grid rows are
                 // not reordered or removed. A new search clears both the grid and this table
-                // together.
-                int intRow = dataGridView_FileResult.CurrentRow.Index;
+                // together. A click on a column header has no row and toggles nothing.
+                int intRow = e.RowIndex;
+                if (intRow < 0)
+                {
+                    return;
+                }
 
                 if (m_HshTblFilesToCopy.Contains(intRow))
                 {

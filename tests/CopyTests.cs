@@ -43,6 +43,12 @@ namespace MailStoreFinder.Tests
                     ClickRow(objForm, 1);
                     Assert.Equal(false, objGrid.Rows[1].Cells[0].Value);
                     Assert.Empty(objToCopy);
+
+                    // A click on a column header, which the grid reports with row -1, leaves the
+                    // current row as it is.
+                    Ui.Call(objForm, "dataGridView_FileResult_CellClick", objGrid, new DataGridViewCellEventArgs(2, -1));
+                    Assert.Equal(false, objGrid.Rows[1].Cells[0].Value);
+                    Assert.Empty(objToCopy);
                 }
             });
         }
@@ -69,25 +75,31 @@ namespace MailStoreFinder.Tests
         {
             // With MONO_IOMAP=all, \\tmp\C$\ is the folder /tmp/C$: the share of a machine "tmp".
             string strName = Path.GetFileName(Path.GetDirectoryName(Stores.Create(Stores.NewFolder("/tmp/C$"))));
+            // A second profile whose store has the same folder and name.
+            string strOther = Path.GetFileName(Path.GetDirectoryName(Stores.Create(Stores.NewFolder("/tmp/C$"))));
+            File.WriteAllText("/tmp/C$/" + strOther + "/Local Folders/Inbox", "From z\n");
             string strTarget = Stores.NewFolder();
 
             Ui.Run(() =>
             {
                 using (FrmMain objForm = Ui.MainForm(
                     new FileFoundEventArgs("tmp", "Inbox", @"C:\" + strName + @"\Local Folders\Inbox", 7),
-                    new FileFoundEventArgs("tmp", "Gone", @"C:\" + strName + @"\Local Folders\Gone", 7)))
+                    new FileFoundEventArgs("tmp", "Gone", @"C:\" + strName + @"\Local Folders\Gone", 7),
+                    new FileFoundEventArgs("tmp", "Inbox", @"C:\" + strOther + @"\Local Folders\Inbox", 7)))
                 {
                     ClickRow(objForm, 0);
                     ClickRow(objForm, 1);
+                    ClickRow(objForm, 2);
 
                     // The code behind the licence check, as toolStripBtn_Copy_Click hands it the folder.
                     Ui.Call(objForm, "m_objBckGrndWorker_Copy", null, new DoWorkEventArgs(strTarget.TrimEnd('/')));
 
-                    Assert.Equal(1, Ui.Field<int>(objForm, "m_intFileCopiedCnt"));
+                    Assert.Equal(2, Ui.Field<int>(objForm, "m_intFileCopiedCnt"));
                 }
             });
-            Assert.Equal("From a\n", File.ReadAllText(strTarget + "Local Folders/Inbox"));
-            Assert.False(File.Exists(strTarget + "Local Folders/Gone"));
+            Assert.Equal("From a\n", File.ReadAllText(strTarget + "tmp/C/" + strName + "/Local Folders/Inbox"));
+            Assert.Equal("From z\n", File.ReadAllText(strTarget + "tmp/C/" + strOther + "/Local Folders/Inbox"));
+            Assert.False(File.Exists(strTarget + "tmp/C/" + strName + "/Local Folders/Gone"));
         }
     }
 }

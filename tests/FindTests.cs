@@ -15,15 +15,20 @@ namespace MailStoreFinder.Tests
 
         /// <summary>
         /// Answers the Find dialog: Cancel, or OK with the given folder as the one drive (all
-        /// drives when it is null); and each alert with its only or its Yes button.
+        /// drives when it is null); and each alert with its only or its Yes button, the question to
+        /// stop only once the condition holds, when one is given.
         /// </summary>
-        private static Ui.Answerer Answer(Func<string> p_objDrive)
+        private static Ui.Answerer Answer(Func<string> p_objDrive, Func<bool> p_objStopNow = null)
         {
             return new Ui.Answerer((objForm, strText) =>
             {
                 if (strText != null)
                 {
-                    Ui.Click(objForm, strText.StartsWith(Messages.STOP_SEARCH) ? "Yes" : "OK");
+                    bool blStop = strText.StartsWith(Messages.STOP_SEARCH);
+                    if (!blStop || p_objStopNow == null || p_objStopNow())
+                    {
+                        Ui.Click(objForm, blStop ? "Yes" : "OK");
+                    }
                     return;
                 }
                 FrmFind objFind = objForm as FrmFind;
@@ -102,13 +107,28 @@ namespace MailStoreFinder.Tests
                 {
                     Ui.Field<TreeView>(objForm, "treeView_HostNames").Nodes[0].Checked = true;
                     ToolStripButton objFind = Ui.Field<ToolStripButton>(objForm, "toolStripBtn_Find");
-                    using (Ui.Answerer objAnswerer = Answer(() => null))
+                    ToolStripButton objStop = Ui.Field<ToolStripButton>(objForm, "toolStripBtn_Stop");
+                    bool blLate = false;
+                    using (Ui.Answerer objAnswerer = Answer(() => null,
+                        () => !blLate || Ui.Field<object>(objForm, "m_objBckGrndWorker") == null))
                     {
                         objFind.PerformClick();
-                        Ui.Field<ToolStripButton>(objForm, "toolStripBtn_Stop").PerformClick();
+                        objStop.PerformClick();
                         Ui.WaitFor(() => objFind.Enabled);
 
                         Assert.Equal(new[] { Messages.STOP_SEARCH }, objAnswerer.Alerts);
+                        Assert.Equal("Search stopped", Ui.Field<Label>(objForm, "label_Searching").Text);
+
+                        // Yes given only after the search has ended leaves the next Find working.
+                        blLate = true;
+                        objFind.PerformClick();
+                        objStop.PerformClick();
+                        Assert.StartsWith(Messages.SEARCH_COMPLETE, objAnswerer.Alerts[2]);
+                        blLate = false;
+                        objFind.PerformClick();
+                        Assert.NotNull(Ui.Field<object>(objForm, "m_objBckGrndWorker"));
+                        objStop.PerformClick();
+                        Ui.WaitFor(() => objFind.Enabled);
                     }
                     Assert.Equal("Search stopped", Ui.Field<Label>(objForm, "label_Searching").Text);
                 }
