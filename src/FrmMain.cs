@@ -196,16 +196,16 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
         {
             try
             {
-                Splash g_Splash = new Splash();
-                g_Splash.Show(); g_Splash.Opacity = 1.00;
+                Splash objSplash = new Splash();
+                objSplash.Show(); objSplash.Opacity = 1.00;
                 {
-                    g_Splash.Update();
+                    objSplash.Update();
                     // Blocks the UI thread for two seconds while the splash is shown. The
                     // constructor calls this before PopulateTreeView, so the tree is built after
                     // the wait.
                     System.Threading.Thread.Sleep(2000);
                 }
-                g_Splash.Close();
+                objSplash.Close();
             }
             catch (Exception ex)
             {
@@ -1288,7 +1288,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
 
             DataTable objDtTbl = null;
 
-            string m_strCsvFileNam = string.Empty;
+            string strCsvFileNam = string.Empty;
 
             try
             {
@@ -1302,7 +1302,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
                 if (Save.ShowDialog() == DialogResult.OK)
                 {
                     pictureBox_process.Visible = true;
-                    m_strCsvFileNam = Save.FileName;
+                    strCsvFileNam = Save.FileName;
                     DataGridView dgvSrc = dataGridView_FileResult;
 
                     //convert Datagridview rows to DataTable
@@ -1340,7 +1340,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
 
                     // The CSV gets one column per visible header except the checkbox, and one row
                     // per grid row.
-                    Util.CreateCSVFile(objDtTbl, m_strCsvFileNam, true);
+                    Util.CreateCSVFile(objDtTbl, strCsvFileNam, true);
 
                     label_Searching.Text = "Saving csv file";
                     pictureBox_process.Visible = false;
