@@ -188,8 +188,6 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
         }
         #endregion
 
-        //added new for implementing splash screen
-
         #region doSplash
 
         private void doSplash()
@@ -690,7 +688,6 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
                 toolStripBtn_CSV.Enabled = true;
                 toolStripBtn_AboutUs.Enabled = true;
                 toolStripBtn_Buy.Enabled = true;
-                toolStripBtn_CSV.Enabled = true;
                 toolStripBtn_Exit.Enabled = true;
                 toolStripBtn_Help.Enabled = true;
                 toolStripBtn_Support.Enabled = true;
@@ -1047,11 +1044,9 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
 
                             strFilenam = srcFileName;
 
-                            strPath = strFilenam;
-
                             // Remove the last part: TestFile.txt
 
-                            strPath = strPath.Remove(strPath.LastIndexOf('\\'));
+                            strPath = strFilenam.Remove(strFilenam.LastIndexOf('\\'));
 
                             // Now get the machine name and the folder path, without the drive colon,
                             // and append them to the destination path.
@@ -1303,13 +1298,12 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
                 {
                     pictureBox_process.Visible = true;
                     strCsvFileNam = Save.FileName;
-                    DataGridView dgvSrc = dataGridView_FileResult;
 
                     //convert Datagridview rows to DataTable
                     objDtTbl = new DataTable();
 
                     //The below blocks convert DataGridView HeaderText to DataTable Columns
-                    foreach (DataGridViewColumn item in dgvSrc.Columns)
+                    foreach (DataGridViewColumn item in dataGridView_FileResult.Columns)
                     {
                         //1st column checkbox column is kept as empty.
                         if (item.HeaderText != "")
