@@ -1418,7 +1418,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreFinder.UI
         {
             try
             {
-                Util.ShowAboutUs(ConfigurationManager.CompanyName, ConfigurationManager.Title, "1.0", ConfigurationManager.OnlineSupportSite);
+                Util.ShowAboutUs(ConfigurationManager.CompanyName, ConfigurationManager.Title, ConfigurationManager.AppVersion, ConfigurationManager.OnlineSupportSite);
 
             }
             catch (Exception ex)
